@@ -1,0 +1,32 @@
+using UnityEngine;
+
+class GachaStateProp
+{
+    private GachaType _gachaType;
+    private int _usedFreeCount;
+    private long _lastFreeTime;
+    private bool _isPayed;
+
+    public GachaType Type { get { return _gachaType; } } 
+    public int UsedFreeCount { get { return _usedFreeCount; } set { _usedFreeCount = value; } }
+    public long LastFreeTime { get { return _lastFreeTime; } }
+    public bool IsPayed { get { return _isPayed; } }
+
+    public void Parse(GachaWrap wrap)
+    {
+        _gachaType = (GachaType)wrap.gachaID;
+        _usedFreeCount = wrap.dailyCount;
+        _lastFreeTime = wrap.lastTime;
+        _isPayed = !wrap.isFirst;
+
+        Logger.LogMsg("_gachaType = " + _gachaType + ", _leftFreeCount = " + _usedFreeCount
+            + ", _lastFreeTime = " + _lastFreeTime + ", ispayed = " + _isPayed);
+    }
+
+    public enum GachaType : int
+    {
+        copper = 1,
+        gold = 2,
+        mysterious = 3,
+    }
+}
