@@ -1,0 +1,6 @@
+class AccountWrap
+{
+    public long uid;
+    public string name;
+    public string attachName;
+}

@@ -1,0 +1,4 @@
+class BaseFrame
+{
+    public bool IsActive { get; set; }
+}

@@ -1,0 +1,9 @@
+enum FrameID
+{
+    LOGIN_FRAME,
+    SLOADING_FRAME,
+    HALL_FRAME,
+    STAGE_INFO_FRAME,
+    RUNESTONE_FRAME,
+    MSG_FRAME,
+}

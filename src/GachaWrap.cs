@@ -1,0 +1,7 @@
+class GachaWrap
+{
+    public int gachaID;
+    public int dailyCount;
+    public long lastTime;
+    public bool isFirst;
+}

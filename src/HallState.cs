@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+class HallState : BaseState
+{
+    // The frames opened in the hall.
+    public Stack<FrameID> UIStack { get; private set; } = new Stack<FrameID>();
+}

@@ -1,0 +1,4 @@
+class HeroWrap
+{
+    public int heroID;
+}

@@ -1,0 +1,8 @@
+public enum HintType
+{
+    CanEquip,
+    CanUpgradeUp,
+    CanStarUp,
+    Activity,
+    FinishMission,
+}

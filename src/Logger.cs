@@ -1,0 +1,9 @@
+using UnityEngine;
+
+static class Logger
+{
+    public static void LogMsg(string msg)
+    {
+        Debug.Log(msg);
+    }
+}

@@ -1,0 +1,4 @@
+class LoginFrame : BaseFrame
+{
+    public ServerConf.ServerInfo CurServerInfo { get; set; }
+}

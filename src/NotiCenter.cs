@@ -1,0 +1,4 @@
+class NotiCenter
+{
+    public bool IsON { get; set; }
+}

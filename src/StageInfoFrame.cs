@@ -1,0 +1,10 @@
+class StageInfoFrame : BaseFrame
+{
+    // Refill the icons when next shown.
+    public bool NeedRefillIcon { get; private set; }
+
+    public void RefillIconAndRefesh()
+    {
+        NeedRefillIcon = true;
+    }
+}

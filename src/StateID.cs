@@ -1,0 +1,5 @@
+enum StateID
+{
+    LOGIN_STATE,
+    HALL_STATE,
+}

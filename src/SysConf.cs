@@ -1,0 +1,4 @@
+class SysConf
+{
+    public const string VERSION = "1.0.0";
+}
