@@ -59,6 +59,11 @@ public class PlatformTests : GameTest
         {
             Assert.Equal(TextConfig.dic[textID].value, message.Text);
         }
+
+        PlatConfig.PayResult? heard = null;
+        ((M91Manager)App.Plat.platFuc).SetPayCallBack(result => heard = result);
+        Run("PayCallBack " + answer);
+        Assert.Equal(Enum.Parse<PlatConfig.PayResult>(answer), heard);
     }
 
     [Fact]

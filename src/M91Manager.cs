@@ -96,7 +96,7 @@ class M91Manager : BasePlatFunc, IPlatCallBack, IPlatFuncs
 
     public void SetPayCallBack(Action<PlatConfig.PayResult> PayCallBack)
     {
-        PayCallBackDelegate = PayCallBack;
+        jm = PayCallBack;
     }
 
     public void Pause()

@@ -73,7 +73,10 @@ class PlatMgr
         App.UI.HideHint(true);
         App.UI.DeActiveAll(FrameID.HALL_FRAME);
         StageInfoFrame stageInfo = App.UI.GetFrame(FrameID.STAGE_INFO_FRAME) as StageInfoFrame;
-        stageInfo.RefillIconAndRefesh();
+        if (stageInfo != null)
+        {
+            stageInfo.RefillIconAndRefesh();
+        }
         RunestoneFrame runeFrame = App.UI.GetFrame(FrameID.RUNESTONE_FRAME) as RunestoneFrame;
         if (runeFrame != null)
         {
