@@ -7,7 +7,7 @@ class BasePlatFunc : MonoBehaviour
 
     protected bool _isLogined;
 
-    protected Action<PlatConfig.PayResult> jm;
+    protected Action<PlatConfig.PayResult> payCallBackDelegate;
     //登录的回调
     protected Action<string> loginCallBackDelegate;
     //切换账号回调
@@ -44,9 +44,9 @@ class BasePlatFunc : MonoBehaviour
         payyGoodDesc = goodDesc;
     }
 
-    public void SetPayCallBack(Action<PlatConfig.PayResult> PayCallBack)
+    public void SetPayCallBack(Action<PlatConfig.PayResult> payCallBack)
     {
-        this.jm = PayCallBack;
+        this.payCallBackDelegate = payCallBack;
     }
 
     public void SetLoginCallBack(Action<string> loginCallBack)
@@ -77,9 +77,9 @@ class BasePlatFunc : MonoBehaviour
     public void PayCallBack(string payResult)
     {
         Debug.Log("BasePlatFunc PayCallBack(" + payResult + ")");
-        if (jm != null)
+        if (payCallBackDelegate != null)
         {
-            jm((PlatConfig.PayResult)Enum.Parse(typeof(PlatConfig.PayResult), payResult));
+            payCallBackDelegate((PlatConfig.PayResult)Enum.Parse(typeof(PlatConfig.PayResult), payResult));
         }
     }
 

@@ -9,8 +9,6 @@ class M91Manager : BasePlatFunc, IPlatCallBack, IPlatFuncs
 
     private Dictionary<string, object> parameters;
 
-    private Action<PlatConfig.PayResult> PayCallBackDelegate;
-
     void Start()
     {
         DontDestroyOnLoad(this);
@@ -94,9 +92,9 @@ class M91Manager : BasePlatFunc, IPlatCallBack, IPlatFuncs
         parameters.Clear();
     }
 
-    public void SetPayCallBack(Action<PlatConfig.PayResult> PayCallBack)
+    public void SetPayCallBack(Action<PlatConfig.PayResult> payCallBack)
     {
-        jm = PayCallBack;
+        payCallBackDelegate = payCallBack;
     }
 
     public void Pause()
