@@ -55,7 +55,7 @@ class Program
 
     static string Call(string name, string[] args)
     {
-        object target = App.Plat.platFuc;
+        object target = App.Plat.platFunc;
         var method = Find(target, name, args.Length);
         if (method == null)
         {

@@ -10,8 +10,8 @@ public class PlatformTests : GameTest
     {
         Assert.Equal(new[] { "Init(PlatObj)" }, Activity.calls);
         var platObj = GameObject.Find("PlatObj");
-        Assert.Same(platObj.GetComponent<M91Manager>(), App.Plat.platFuc);
-        Assert.Same(App.Plat.platFuc, App.Plat.basePlatFuc);
+        Assert.Same(platObj.GetComponent<M91Manager>(), App.Plat.platFunc);
+        Assert.Same(App.Plat.platFunc, App.Plat.basePlatFunc);
     }
 
     [Fact]
@@ -21,11 +21,11 @@ public class PlatformTests : GameTest
         Assert.Equal("Login()", Activity.calls.Last());
         Run("LoginCallBack 1001");
         Run("LoginCallBack ,s1");
-        Assert.False(App.Plat.basePlatFuc.isLogined());
+        Assert.False(App.Plat.basePlatFunc.isLogined());
 
         GameObject.Find("PlatObj").SendMessage("LoginCallBack", "1001,s1");
-        Assert.True(App.Plat.basePlatFuc.isLogined());
-        Assert.Equal("1001", App.Plat.basePlatFuc.GetUID());
+        Assert.True(App.Plat.basePlatFunc.isLogined());
+        Assert.Equal("1001", App.Plat.basePlatFunc.GetUID());
         Run("LoginServer");
         Run("PlatLoginResp false");
         Assert.Equal(new[] { "login91(s1, 1001)" }, App.RPC.calls);
@@ -61,7 +61,7 @@ public class PlatformTests : GameTest
         }
 
         PlatConfig.PayResult? heard = null;
-        ((M91Manager)App.Plat.platFuc).SetPayCallBack(result => heard = result);
+        ((M91Manager)App.Plat.platFunc).SetPayCallBack(result => heard = result);
         Run("PayCallBack " + answer);
         Assert.Equal(Enum.Parse<PlatConfig.PayResult>(answer), heard);
     }
@@ -106,7 +106,7 @@ public class PlatformTests : GameTest
         Assert.True(Application.isQuitting);
 
         var resume = typeof(BasePlatFunc).GetField("resumeCallBackDelegate", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-        Assert.Equal("OnPlatResumeCallBack", ((Action)resume.GetValue(App.Plat.basePlatFuc)).Method.Name);
+        Assert.Equal("OnPlatResumeCallBack", ((Action)resume.GetValue(App.Plat.basePlatFunc)).Method.Name);
         Run("ResumeCallBack");
     }
 
@@ -119,19 +119,19 @@ public class PlatformTests : GameTest
         }
         Assert.Equal(new[] { "Loginout()", "CreateFriendActivity()", "CreateShareActivity()", "ShowToolBar(False)", "ShowInfo()", "ShowAccountManager()", "showBindPhone()", "showWhoPlay()" }, Activity.calls.Skip(1));
         Assert.Equal("=> 91_Android\n", Run("GetPlatName").Split("frames")[0]);
-        Assert.True(App.Plat.platFuc.isPlat());
+        Assert.True(App.Plat.platFunc.isPlat());
 
         Run("SetParameter hero 1");
         Run("SetParameter hero 2");
-        Assert.Equal("2", App.Plat.platFuc.GetParameter("hero"));
+        Assert.Equal("2", App.Plat.platFunc.GetParameter("hero"));
         Run("ClearParams");
-        Assert.Null(App.Plat.platFuc.GetParameter("hero"));
+        Assert.Null(App.Plat.platFunc.GetParameter("hero"));
     }
 
     [Fact]
     public void PushGoesThroughTheActivity()
     {
-        var plat = App.Plat.basePlatFuc;
+        var plat = App.Plat.basePlatFunc;
         Assert.Empty(plat.QueryRegistrationID());
         Run("SetJPushStatus true");
         Assert.NotEmpty(plat.QueryRegistrationID());

@@ -28,7 +28,7 @@ class AccountProp
         set
         {
             _bgmVolume = value;
-            AudioMgr.SetBMGVolume(_bgmVolume);
+            AudioMgr.SetBGMVolume(_bgmVolume);
         }
     }
     public float SEVolume

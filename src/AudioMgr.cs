@@ -15,7 +15,7 @@ static class AudioMgr
         SEDisabled = disable;
     }
 
-    public static void SetBMGVolume(float volume)
+    public static void SetBGMVolume(float volume)
     {
         BGMVolume = volume;
     }

@@ -21,7 +21,7 @@ class BasePlatFunc : MonoBehaviour
     protected int payCount;
     protected int payAmount;
     protected string payGoodName;
-    protected string payyGoodDesc;
+    protected string payGoodDesc;
 
     public IPlatFuncs GetPlatFunc() { return null; }
 
@@ -41,7 +41,7 @@ class BasePlatFunc : MonoBehaviour
         payAmount = amount;
         payCount = count;
         payGoodName = goodName;
-        payyGoodDesc = goodDesc;
+        payGoodDesc = goodDesc;
     }
 
     public void SetPayCallBack(Action<PlatConfig.PayResult> payCallBack)

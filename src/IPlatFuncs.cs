@@ -1,4 +1,4 @@
-// What the game calls on the platform through App.Plat.platFuc.
+// What the game calls on the platform through App.Plat.platFunc.
 interface IPlatFuncs
 {
     void QuickLogin();

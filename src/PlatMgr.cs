@@ -2,12 +2,12 @@ using UnityEngine;
 
 class PlatMgr
 {
-    public IPlatFuncs platFuc
+    public IPlatFuncs platFunc
     {
         get;
         private set;
     }
-    public BasePlatFunc basePlatFuc
+    public BasePlatFunc basePlatFunc
     {
         get;
         private set;
@@ -27,8 +27,8 @@ class PlatMgr
             baseFunc.SetSwitchCallBack(OnPlatSwitchCallBack);
             baseFunc.SetResumeCallBack(OnPlatResumeCallBack);
             baseFunc.SetQuitCallBack(OnPlatQuitCallBack);
-            this.basePlatFuc = baseFunc;
-            this.platFuc = go.GetComponent<GetPlatFunc>().Get();
+            this.basePlatFunc = baseFunc;
+            this.platFunc = go.GetComponent<GetPlatFunc>().Get();
         }
     }
 
@@ -75,7 +75,7 @@ class PlatMgr
         StageInfoFrame stageInfo = App.UI.GetFrame(FrameID.STAGE_INFO_FRAME) as StageInfoFrame;
         if (stageInfo != null)
         {
-            stageInfo.RefillIconAndRefesh();
+            stageInfo.RefillIconAndRefresh();
         }
         RunestoneFrame runeFrame = App.UI.GetFrame(FrameID.RUNESTONE_FRAME) as RunestoneFrame;
         if (runeFrame != null)

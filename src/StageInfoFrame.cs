@@ -3,7 +3,7 @@ class StageInfoFrame : BaseFrame
     // Refill the icons when next shown.
     public bool NeedRefillIcon { get; private set; }
 
-    public void RefillIconAndRefesh()
+    public void RefillIconAndRefresh()
     {
         NeedRefillIcon = true;
     }
