@@ -129,7 +129,7 @@ class BasePlatFunc : MonoBehaviour
             AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
             currentActivity.Call("ScheduleNotification", delayMills, notiID, title, message);
         }
-        catch (Exception e)
+        catch (Exception)
         {
         }
     }
@@ -142,7 +142,7 @@ class BasePlatFunc : MonoBehaviour
             AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
             return currentActivity.Call<string>("QueryRegistrationID");
         }
-        catch (Exception e)
+        catch (Exception)
         {
 
         }
@@ -158,7 +158,7 @@ class BasePlatFunc : MonoBehaviour
             AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
             return currentActivity.Call<string>("GetPackageName");
         }
-        catch (Exception e)
+        catch (Exception)
         {
 
         }
@@ -178,7 +178,7 @@ class BasePlatFunc : MonoBehaviour
             else
                 currentActivity.Call("StopJPush");
         }
-        catch (Exception e)
+        catch (Exception)
         {
 
         }
